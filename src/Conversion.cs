@@ -48,15 +48,17 @@ namespace PelviTor.Common.Math
 						number = Convert.ToInt32(input);
 					else
 					{
-						// Compute the Int32 value represented by the input string.
+						// Compute the Int32 value represented by the input string; leading zeros are
+						// dropped so that only a value beyond Int32 overflows, which throws as in base 10.
+						input = input.TrimStart('0');
 						for (int index = 0; index < input.Length; index++)
 						{
-							positionValue = (int)System.Math.Pow(fromBase,
-								input.Length - index - 1);
+							positionValue = checked((int)System.Math.Pow(fromBase,
+								input.Length - index - 1));
 
 							// Characters outside the digit table give IndexOf -1 and subtract from
 							// the total rather than failing.
-							number += (digits.IndexOf(input[index]) * positionValue);
+							number = checked(number + digits.IndexOf(input[index]) * positionValue);
 						}
 					}
 
@@ -68,6 +70,10 @@ namespace PelviTor.Common.Math
 						result = "0";
 					else
 					{
+						// A negative number is written as a minus sign and its magnitude.
+						if (number < 0)
+							result = "-";
+						number = System.Math.Abs(number);
 						// Floating-point Log can land one below the true digit count at exact
 						// powers, e.g. Log(1000, 10) may give 2.9999; the check below bumps the
 						// position so 1000 still yields four digits.
