@@ -8,7 +8,7 @@ namespace PelviTor.Common.Math
 
 		public static TimeSpan GetTimeSpan(int intervalValue, string intervalMeasurement)
 		{
-			long ticks = 10000000; // 1 second
+			long ticks = TimeSpan.TicksPerSecond;
 
 			switch (intervalMeasurement)
 			{
